@@ -1,7 +1,7 @@
 namespace RssOrm
 {
     /// <summary>
-    /// One stored website; an ID of 0 means it is not stored.
+    /// A website; ID 0 means it is not stored.
     /// </summary>
     public class Website
     {

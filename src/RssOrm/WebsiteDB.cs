@@ -1,5 +1,6 @@
 using Microsoft.Data.Sqlite;
 using System;
+using System.Linq;
 
 namespace RssOrm
 {
@@ -13,7 +14,7 @@ namespace RssOrm
         /// </summary>
         public WebsiteDB()
         {
-            Run("CREATE TABLE IF NOT EXISTS Websites (ID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, Link TEXT, LogoLink TEXT)", null, null);
+            Run("CREATE TABLE IF NOT EXISTS Websites (ID INTEGER PRIMARY KEY AUTOINCREMENT, Name, Link, LogoLink)", null, null);
         }
 
         public void Insert(Website w)
@@ -31,8 +32,7 @@ namespace RssOrm
         /// </summary>
         public Website SelectByID(string id)
         {
-            Websites found = Run("SELECT * FROM Websites WHERE ID = $id", id, null);
-            return found.Count > 0 ? found[0] : new Website();
+            return Run("SELECT * FROM Websites WHERE ID = $id", id, null).FirstOrDefault() ?? new Website();
         }
 
         public void Update(Website w)
@@ -46,33 +46,22 @@ namespace RssOrm
         }
 
         /// <summary>
-        /// Runs one statement with $id and the site's fields as parameters, and returns the rows it selects.
+        /// Runs one statement and returns the rows it selects.
         /// </summary>
         private static Websites Run(string sql, object id, Website w)
         {
+            using SqliteConnection connection = new SqliteConnection("Data Source=Websites.db");
+            connection.Open();
+            SqliteCommand command = connection.CreateCommand();
+            command.CommandText = sql;
+            command.Parameters.AddWithValue("$id", id ?? DBNull.Value);
+            command.Parameters.AddWithValue("$name", (object)w?.Name ?? DBNull.Value);
+            command.Parameters.AddWithValue("$link", (object)w?.Link ?? DBNull.Value);
+            command.Parameters.AddWithValue("$logo", (object)w?.LogoLink ?? DBNull.Value);
+            using SqliteDataReader reader = command.ExecuteReader();
             Websites found = new Websites();
-            using (SqliteConnection connection = new SqliteConnection("Data Source=Websites.db"))
-            {
-                connection.Open();
-                SqliteCommand command = connection.CreateCommand();
-                command.CommandText = sql;
-                command.Parameters.AddWithValue("$id", id ?? DBNull.Value);
-                command.Parameters.AddWithValue("$name", (object)w?.Name ?? DBNull.Value);
-                command.Parameters.AddWithValue("$link", (object)w?.Link ?? DBNull.Value);
-                command.Parameters.AddWithValue("$logo", (object)w?.LogoLink ?? DBNull.Value);
-                using (SqliteDataReader reader = command.ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        Website site = new Website();
-                        site.ID = reader.GetInt32(0);
-                        site.Name = reader[1] as string;
-                        site.Link = reader[2] as string;
-                        site.LogoLink = reader[3] as string;
-                        found.Add(site);
-                    }
-                }
-            }
+            while (reader.Read())
+                found.Add(new Website { ID = reader.GetInt32(0), Name = reader[1] as string, Link = reader[2] as string, LogoLink = reader[3] as string });
             return found;
         }
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace RssOrm
 {
     /// <summary>
-    /// A list of websites, as WebsiteDB.SelectAll returns them.
+    /// A list of websites.
     /// </summary>
     public class Websites : List<Website>
     {
